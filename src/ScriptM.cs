@@ -12,6 +12,15 @@ public class ScriptM
 	private static string desc;
 
 	/// <summary>
+	/// Calls the formula of that name, as the tournament screen asks for one by name, and returns
+	/// its result.
+	/// </summary>
+	public static object Call(string name, params object[] args)
+	{
+		return typeof(ScriptM).GetMethod(name, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static).Invoke(null, args);
+	}
+
+	/// <summary>
 	/// Builds the rule rows for the tournament screen. The first row always shows the last
 	/// champion, and two more rows follow that depend on the stage and the bracket, so the result
 	/// always has three entries.
